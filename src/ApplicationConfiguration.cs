@@ -9,9 +9,6 @@ namespace VideoSecurityWindows
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // If you would like to use high DPI mode, set the HighDpiMode value to HighDPIMode.PerMonitorV2.
-            // For more information, see https://aka.ms/winforms-highdpimode.
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
         }
     }
 }

@@ -111,7 +111,7 @@ namespace VideoSecurityWindows.Forms
 
         private void CheckVideosFolderExistsOrCreate()
         {
-            if (!Path.Exists(VideosPath))
+            if (!Directory.Exists(VideosPath))
             {
                 Directory.CreateDirectory(VideosPath);
             }
@@ -175,11 +175,11 @@ namespace VideoSecurityWindows.Forms
                     byte[] buffer = new byte[65536];
                     int bytesRead;
 
-                    while ((bytesRead = await stream.ReadAsync(buffer)) > 0)
+                    while ((bytesRead = await stream.ReadAsync(buffer, 0, buffer.Length)) > 0)
                     {
                         try
                         {
-                            await VideoFileStream.WriteAsync(buffer.AsMemory(0, bytesRead));
+                            await VideoFileStream.WriteAsync(buffer, 0, bytesRead);
                         }
                         catch (Exception ex)
                         {
@@ -522,6 +522,7 @@ namespace VideoSecurityWindows.Forms
             CustomersDataGridView.Columns.Add(columnName);
             CustomersDataGridView.Columns.Add(columnPhone);
             CustomersDataGridView.Columns.Add(columnPriceName);
+            CustomersDataGridView.Columns.Add(columnPriceValue);
             CustomersDataGridView.Columns.Add(columnCreatedAt);
             GetPaidCustomersButton.Enabled = true;
         }
@@ -622,8 +623,6 @@ namespace VideoSecurityWindows.Forms
             
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // EPPlus requires a license context to be set before an ExcelPackage is created.
-                OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                 using (var package = new OfficeOpenXml.ExcelPackage())
                 {
                     var worksheet = package.Workbook.Worksheets.Add("Худалдан авсан хэрэглэгчид");
