@@ -482,6 +482,7 @@ namespace VideoSecurityWindows.Forms
                 });
 
             }
+            CustomersDataGridView.AutoGenerateColumns = false;
             CustomersDataGridView.DataSource = Invoices;
             // Existing columns are cleared, and the columns added below bind to the model by
             // DataPropertyName.
