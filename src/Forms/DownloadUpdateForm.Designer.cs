@@ -63,16 +63,19 @@ namespace VideoSecurityWindows.Forms
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
+            // The caption before the client size: Mono takes a caption that appears later on a form
+            // without a control box out of its client area.
+            Text = "Шинэчлэл";
             ClientSize = new Size(402, 97);
             ControlBox = false;
             Controls.Add(StatusLabel);
             Controls.Add(DownloadLabel);
             Controls.Add(DownloadProgressBar);
+            Font = new Font("Segoe UI", 9F);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Icon = (Icon)resources.GetObject("$this.Icon");
             Name = "DownloadUpdateForm";
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "Шинэчлэл";
             ResumeLayout(false);
             PerformLayout();
         }

@@ -117,6 +117,9 @@ namespace VideoSecurityWindows.Forms
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = SystemColors.Window;
+            // The caption before the client size: Mono takes a caption that appears later on a form
+            // without a control box out of its client area.
+            Text = "Нэвтрэх";
             ClientSize = new Size(348, 437);
             ControlBox = false;
             Controls.Add(pictureBox1);
@@ -127,12 +130,12 @@ namespace VideoSecurityWindows.Forms
             Controls.Add(PasswordTextBox);
             Controls.Add(EmailLabel);
             Controls.Add(EmailTextBox);
+            Font = new Font("Segoe UI", 9F);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Icon = (Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             Name = "LoginForm";
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "Нэвтрэх";
             Load += LoginForm_Load;
             ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
             ResumeLayout(false);

@@ -293,6 +293,7 @@ namespace VideoSecurityWindows.Forms
             Controls.Add(QRPictureBox);
             Controls.Add(VideoPictureBox);
             Controls.Add(VideoNameLabel);
+            Font = new Font("Segoe UI", 9F);
             Icon = (Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             Name = "VideoDetailForm";

@@ -48,6 +48,7 @@ namespace VideoSecurityWindows.Forms
             BackColor = Color.Black;
             ClientSize = new Size(960, 540);
             Controls.Add(VideoPanel);
+            Font = new Font("Segoe UI", 9F);
             Icon = (Icon)resources.GetObject("$this.Icon");
             KeyPreview = true;
             Name = "VideoPlayerForm";

@@ -58,6 +58,7 @@ namespace VideoSecurityWindows.Forms
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(800, 450);
             Controls.Add(VideosListView);
+            Font = new Font("Segoe UI", 9F);
             Icon = (Icon)resources.GetObject("$this.Icon");
             Name = "VideosForm";
             StartPosition = FormStartPosition.CenterScreen;

@@ -12,7 +12,9 @@ namespace VideoSecurityWindows.Tests
         {
             var login = new LoginForm();
             login.Show();
-            Assert.Equal("Хувилбар: 1.0.0", Ui.Get<Label>(login, "VersionLabel").Text);
+            var version = Ui.Get<Label>(login, "VersionLabel");
+            Assert.Equal("Хувилбар: 1.0.0", version.Text);
+            Assert.True(login.ClientRectangle.Contains(version.Bounds), "the version lies outside the window");
             await Task.Delay(1000);
             // The server's version is the program's own: the update check says nothing.
             Assert.Empty(Dialogs.Messages);
