@@ -161,15 +161,22 @@ namespace VideoSecurityWindows.Forms
                 if (response.StatusCode == HttpStatusCode.OK ||
                     response.StatusCode == HttpStatusCode.PartialContent)
                 {
+                    // A 200 answer ignored the range and carries the whole file, which replaces
+                    // the bytes on disk.
+                    if (response.StatusCode == HttpStatusCode.OK)
+                    {
+                        totalBytesRead = 0;
+                    }
+
                     // Expected final size is the bytes still to come plus what is already on disk.
                     // For example, 40 MB on disk and a Content-Length of 60 MB gives 100 MB. If
-                    // the length header is absent, only the on-disk size is counted.
-                    totalBytes = (response.Content.Headers.ContentLength ?? 0) + totalBytesRead;
+                    // the length header is absent, the size is unknown (-1).
+                    totalBytes = response.Content.Headers.ContentLength + totalBytesRead ?? -1;
 
                     // Append mode writes after the bytes already on disk, which keeps the resume
-                    // offset consistent. With FileShare.None, other opens of this file fail while
-                    // the download holds it.
-                    VideoFileStream = new(VideoPath, FileMode.Append, FileAccess.Write, FileShare.None);
+                    // offset consistent; a download from byte 0 creates the file anew. With
+                    // FileShare.None, other opens of this file fail while the download holds it.
+                    VideoFileStream = new(VideoPath, totalBytesRead == 0 ? FileMode.Create : FileMode.Append, FileAccess.Write, FileShare.None);
 
                     using Stream stream = await response.Content.ReadAsStreamAsync();
                     byte[] buffer = new byte[65536];
@@ -192,8 +199,8 @@ namespace VideoSecurityWindows.Forms
 
                         totalBytesRead += bytesRead;
 
-                        // This guard avoids dividing by zero when neither a length header nor
-                        // earlier bytes exist. For example, 50 MB read of 200 MB shows 25.00%.
+                        // This guard skips the progress when the size is unknown. For example,
+                        // 50 MB read of 200 MB shows 25.00%.
                         if (totalBytes > 0)
                         {
                             var percent = (totalBytesRead * 100.0) / totalBytes;

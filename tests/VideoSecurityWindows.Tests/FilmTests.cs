@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Sockets;
 using LibVLCSharp.Shared;
 using OfficeOpenXml;
 using VideoSecurityWindows.API;
@@ -64,18 +66,54 @@ namespace VideoSecurityWindows.Tests
         public Task Download_ResumesFromThePartialFile() => Ui.Run(async () =>
         {
             byte[] served = File.ReadAllBytes(Path.Combine(StandIn.FilesPath, "talyn-salkhi.mp4"));
-            var form = await Open("v2", downloaded: false);
-            string local = Ui.Get<string>(form, "VideoPath");
-            File.WriteAllBytes(local, served.Take(served.Length / 3).ToArray());
+            // The stand-in sends the rest of the file from the partial file's length; a files host
+            // that ignores the range sends the whole file, which replaces the partial one.
+            using var wholeFileHost = WholeFileHost(served);
+            foreach (string? fileURL in new[] { null, wholeFileHost.Prefixes.Single() })
+            {
+                Dialogs.Messages.Clear();
+                var form = await Open("v2", downloaded: false);
+                form.Video.FileURL = fileURL ?? form.Video.FileURL;
+                string local = Ui.Get<string>(form, "VideoPath");
+                File.WriteAllBytes(local, served.Take(served.Length / 3).ToArray());
 
-            Button(form, "DownloadButton").PerformClick();
-            await Ui.Until(() => Button(form, "PlayVideoButton").Enabled);
+                Button(form, "DownloadButton").PerformClick();
+                await Ui.Until(() => Button(form, "PlayVideoButton").Enabled);
 
-            Assert.Equal(served, File.ReadAllBytes(local));
-            Assert.Contains("Видео амжилттай татагдлаа!", Dialogs.Messages);
-            Assert.Equal("100.00%", Ui.Get<Label>(form, "MovieDownloadedLabel").Text);
-            Assert.False(Button(form, "DownloadButton").Enabled);
+                Assert.Equal(served, File.ReadAllBytes(local));
+                Assert.Contains("Видео амжилттай татагдлаа!", Dialogs.Messages);
+                Assert.Equal("100.00%", Ui.Get<Label>(form, "MovieDownloadedLabel").Text);
+                Assert.False(Button(form, "DownloadButton").Enabled);
+                form.Close();
+            }
         });
+
+        /// <summary>
+        /// A files host on a free loopback port that answers every request with the whole file.
+        /// </summary>
+        private static HttpListener WholeFileHost(byte[] file)
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            var listener = new HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{((IPEndPoint)port.LocalEndpoint).Port}/");
+            port.Stop();
+            listener.Start();
+            _ = Task.Run(async () =>
+            {
+                while (listener.IsListening)
+                {
+                    var context = await listener.GetContextAsync();
+                    context.Response.ContentLength64 = file.Length;
+                    if (context.Request.HttpMethod == "GET")
+                    {
+                        await context.Response.OutputStream.WriteAsync(file, 0, file.Length);
+                    }
+                    context.Response.Close();
+                }
+            });
+            return listener;
+        }
 
         [Fact]
         public Task Delete_RemovesTheDownloadedFilm() => Ui.Run(async () =>
