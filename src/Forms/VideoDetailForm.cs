@@ -328,6 +328,7 @@ namespace VideoSecurityWindows.Forms
             if (MessageBox.Show("Та устгахдаа итгэлтэй байна уу?", "Анхааруулга",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
+                DeleteButton.Enabled = true;
                 return;
             }
 
