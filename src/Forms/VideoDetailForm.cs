@@ -580,7 +580,7 @@ namespace VideoSecurityWindows.Forms
 
         private async Task DownloadVideoPictureBoxImage()
         {
-            HttpClient client = new HttpClient();
+            using HttpClient client = new HttpClient();
 
             try
             {
