@@ -61,6 +61,7 @@ del %0";
 
                 Process process = new Process();
                 process.StartInfo.FileName = uninstallFilePath;
+                process.StartInfo.WorkingDirectory = startupPath;
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 process.StartInfo.UseShellExecute = true;
                 process.Start();
