@@ -36,8 +36,8 @@ namespace VideoSecurityWindows.Forms
             LoginButton = new Button();
             CloseButton = new Button();
             VersionLabel = new Label();
-            pictureBox1 = new PictureBox();
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+            LogoPictureBox = new PictureBox();
+            ((System.ComponentModel.ISupportInitialize)LogoPictureBox).BeginInit();
             SuspendLayout();
             // 
             // EmailTextBox
@@ -102,15 +102,15 @@ namespace VideoSecurityWindows.Forms
             VersionLabel.TabIndex = 7;
             VersionLabel.Text = "VersionLabel";
             // 
-            // pictureBox1
+            // LogoPictureBox
             // 
-            pictureBox1.Image = Properties.Resources.zennolorlogo;
-            pictureBox1.Location = new Point(60, 68);
-            pictureBox1.Name = "pictureBox1";
-            pictureBox1.Size = new Size(231, 149);
-            pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-            pictureBox1.TabIndex = 8;
-            pictureBox1.TabStop = false;
+            LogoPictureBox.Image = Properties.Resources.zennolorlogo;
+            LogoPictureBox.Location = new Point(60, 68);
+            LogoPictureBox.Name = "LogoPictureBox";
+            LogoPictureBox.Size = new Size(231, 149);
+            LogoPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+            LogoPictureBox.TabIndex = 8;
+            LogoPictureBox.TabStop = false;
             // 
             // LoginForm
             // 
@@ -122,7 +122,7 @@ namespace VideoSecurityWindows.Forms
             Text = "Нэвтрэх";
             ClientSize = new Size(348, 437);
             ControlBox = false;
-            Controls.Add(pictureBox1);
+            Controls.Add(LogoPictureBox);
             Controls.Add(VersionLabel);
             Controls.Add(CloseButton);
             Controls.Add(LoginButton);
@@ -137,7 +137,7 @@ namespace VideoSecurityWindows.Forms
             Name = "LoginForm";
             StartPosition = FormStartPosition.CenterScreen;
             Load += LoginForm_Load;
-            ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)LogoPictureBox).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
@@ -151,6 +151,6 @@ namespace VideoSecurityWindows.Forms
         private Button LoginButton;
         private Button CloseButton;
         private Label VersionLabel;
-        private PictureBox pictureBox1;
+        private PictureBox LogoPictureBox;
     }
 }
