@@ -17,8 +17,7 @@ namespace VideoSecurityWindows.Utils
             {
                 return versionWithPlus;
             }
-            string version = versionWithPlus[0..plusIndex];
-            return version;
+            return versionWithPlus[0..plusIndex];
         }
         public static string GetFileSize(ulong sizeInBytes)
         {
